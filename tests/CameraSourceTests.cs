@@ -37,6 +37,7 @@ public class CameraSourceTests {
 		var camera = Build (detector);
 
 		Assert.Same (camera, camera.Start ());
+		camera.Start ();
 		WaitFor (() => processor.Count >= 2);
 		camera.Stop ();
 		int delivered = processor.Count;

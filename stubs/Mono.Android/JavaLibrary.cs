@@ -131,9 +131,11 @@ namespace Java.Interop {
 			return o;
 		}
 
-		// Hands frames to detector.receiveFrame on a background thread until stop().
+		// Hands frames to detector.receiveFrame on a background thread until stop(); a started camera stays as it is.
 		static JavaObject Start (JavaObject camera)
 		{
+			if (camera ["stopped"] != null)
+				return camera;
 			var detector = (JavaObject) camera ["detector"]!;
 			int width = (int) camera ["width"]!, height = (int) camera ["height"]!;
 			var interval = TimeSpan.FromSeconds (1 / (float) camera ["fps"]!);
