@@ -51,7 +51,7 @@ namespace Android.Gms.Vision {
 
 		// Wraps an existing Java object handle; the ownership argument says whether the wrapper
 		// takes over the reference or leaves it with the caller.
-		protected Detector (IntPtr a, JniHandleOwnership b) : base (a, b) {}
+		protected Detector (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		// Creates a new Java Detector through its no-argument constructor; the base is given a
 		// zero handle so the Java object is made below.
@@ -326,7 +326,7 @@ namespace Android.Gms.Vision {
 
 			// Wraps an existing Java Detections object; used when the runtime builds a managed
 			// view of one that Java passed in.
-			protected Detections (IntPtr a, JniHandleOwnership b) : base (a, b)
+			protected Detections (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 			{
 			}
 
@@ -581,32 +581,32 @@ namespace Android.Gms.Vision {
 			/// Typed lookup that returns the managed IProcessor for a Java handle, using the given
 			/// ownership.
 			/// </summary>
-			public static new IProcessor? GetObject (IntPtr a, JniHandleOwnership b)
+			public static new IProcessor? GetObject (IntPtr handle, JniHandleOwnership transfer)
 			{
-				return global::Java.Lang.Object.GetObject<IProcessor> (a, b);
+				return global::Java.Lang.Object.GetObject<IProcessor> (handle, transfer);
 			}
 
 			/// <summary>
 			/// Runs before the base constructor stores the handle, so a non-Processor object fails
 			/// with InvalidCastException naming its real class.
 			/// </summary>
-			static IntPtr Validate (IntPtr a)
+			static IntPtr Validate (IntPtr handle)
 			{
-				if (!JNIEnv.IsInstanceOf (a, java_class_ref))
-					throw new InvalidCastException (string.Concat ("Unable to convert instance of type '", JNIEnv.GetClassNameFromInstance (a), "' to type '", "com.google.android.gms.vision.Detector.Processor", "'."));
-				return a;
+				if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+					throw new InvalidCastException (string.Concat ("Unable to convert instance of type '", JNIEnv.GetClassNameFromInstance (handle), "' to type '", "com.google.android.gms.vision.Detector.Processor", "'."));
+				return handle;
 			}
 
 			/// <summary>
 			/// Deletes the global class reference before base disposal; zeroing it makes a repeated
 			/// Dispose skip the delete.
 			/// </summary>
-			protected override void Dispose (bool b)
+			protected override void Dispose (bool disposing)
 			{
 				if (this.class_ref != IntPtr.Zero)
 					JNIEnv.DeleteGlobalRef (this.class_ref);
 				this.class_ref = IntPtr.Zero;
-				base.Dispose (b);
+				base.Dispose (disposing);
 			}
 
 			/// <summary>
@@ -614,11 +614,11 @@ namespace Android.Gms.Vision {
 			/// promoted to a global one kept for the invoker's lifetime, and the local one is
 			/// deleted so it does not pile up.
 			/// </summary>
-			public IProcessorInvoker (IntPtr a, JniHandleOwnership b) : base (Validate (a), b)
+			public IProcessorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				var wc = JNIEnv.GetObjectClass (base.Handle);
-				this.class_ref = JNIEnv.NewGlobalRef (wc);
-				JNIEnv.DeleteLocalRef (wc);
+				var local_ref = JNIEnv.GetObjectClass (base.Handle);
+				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+				JNIEnv.DeleteLocalRef (local_ref);
 			}
 
 			/// <summary>
