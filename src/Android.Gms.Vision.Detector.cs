@@ -96,13 +96,12 @@ namespace Android.Gms.Vision {
 		// Entry point when Java calls detect on a managed subclass: wraps both handles without
 		// taking ownership, runs the managed Detect and returns its SparseArray as a new local
 		// reference for Java.
-		static IntPtr n_Detect_Lcom_google_android_gms_vision_Frame_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static IntPtr n_Detect_Lcom_google_android_gms_vision_Frame_ (IntPtr jnienv, IntPtr native__this, IntPtr native_frame)
 		{
 			global::Android.Gms.Vision.Detector __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// The frame may arrive as a null handle, in which case p0 is null and Detect receives
-			// null.
-			global::Android.Gms.Vision.Frame? p0 = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Frame> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return JNIEnv.ToLocalJniHandle (__this.Detect (p0));
+			// The frame may arrive as a null handle, in which case Detect receives null.
+			global::Android.Gms.Vision.Frame? frame = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Frame> (native_frame, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.Detect (frame));
 		}
 #pragma warning restore 0169
 
@@ -137,11 +136,11 @@ namespace Android.Gms.Vision {
 
 		// Java-side receiveFrame on a managed subclass lands here and is forwarded to the managed
 		// ReceiveFrame, with a null frame passed through as null.
-		static void n_ReceiveFrame_Lcom_google_android_gms_vision_Frame_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_ReceiveFrame_Lcom_google_android_gms_vision_Frame_ (IntPtr jnienv, IntPtr native__this, IntPtr native_frame)
 		{
 			global::Android.Gms.Vision.Detector __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Gms.Vision.Frame? p0 = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Frame> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.ReceiveFrame (p0);
+			global::Android.Gms.Vision.Frame? frame = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Frame> (native_frame, JniHandleOwnership.DoNotTransfer);
+			__this.ReceiveFrame (frame);
 		}
 #pragma warning restore 0169
 
@@ -196,11 +195,11 @@ namespace Android.Gms.Vision {
 		// Wraps the incoming Java processor as an IProcessor, which resolves through
 		// IProcessorInvoker when the Java object has no managed peer, then forwards it to
 		// SetProcessor.
-		static void n_SetProcessor_Lcom_google_android_gms_vision_Detector_Processor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetProcessor_Lcom_google_android_gms_vision_Detector_Processor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_processor)
 		{
 			global::Android.Gms.Vision.Detector __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Android.Gms.Vision.Detector.IProcessor? p0 = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector.IProcessor> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.SetProcessor (p0);
+			global::Android.Gms.Vision.Detector.IProcessor? processor = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.Detector.IProcessor> (native_processor, JniHandleOwnership.DoNotTransfer);
+			__this.SetProcessor (processor);
 		}
 #pragma warning restore 0169
 
@@ -225,7 +224,7 @@ namespace Android.Gms.Vision {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='detect' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Frame']]"
 		[Register ("detect", "(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;", "GetDetect_Lcom_google_android_gms_vision_Frame_Handler")]
-		public abstract global::Android.Util.SparseArray? Detect (global::Android.Gms.Vision.Frame? p0);
+		public abstract global::Android.Util.SparseArray? Detect (global::Android.Gms.Vision.Frame? frame);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='receiveFrame' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Frame']]"
 		[Register ("receiveFrame", "(Lcom/google/android/gms/vision/Frame;)V", "GetReceiveFrame_Lcom_google_android_gms_vision_Frame_Handler")]
@@ -277,18 +276,18 @@ namespace Android.Gms.Vision {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='setProcessor' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Detector.Processor']]"
 		[Register ("setProcessor", "(Lcom/google/android/gms/vision/Detector$Processor;)V", "GetSetProcessor_Lcom_google_android_gms_vision_Detector_Processor_Handler")]
-		public virtual unsafe void SetProcessor (global::Android.Gms.Vision.Detector.IProcessor? p0)
+		public virtual unsafe void SetProcessor (global::Android.Gms.Vision.Detector.IProcessor? processor)
 		{
 			const string __id = "setProcessor.(Lcom/google/android/gms/vision/Detector$Processor;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null processor becomes a zero handle; otherwise the cast to Java.Lang.Object
 				// gives access to its handle.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((processor == null) ? IntPtr.Zero : ((global::Java.Lang.Object) processor).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the processor wrapper alive until the Java call has taken the handle.
-				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (processor);
 			}
 		}
 
@@ -472,7 +471,7 @@ namespace Android.Gms.Vision {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector.Processor']/method[@name='receiveDetections' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Detector.Detections']]"
 			[Register ("receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V", "GetReceiveDetections_Lcom_google_android_gms_vision_Detector_Detections_Handler:Android.Gms.Vision.Detector/IProcessorInvoker, Xamarin.GooglePlayServices.Vision.Common")]
-			void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections? p0);
+			void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections? detections);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector.Processor']/method[@name='release' and count(parameter)=0]"
 			[Register ("release", "()V", "GetReleaseHandler:Android.Gms.Vision.Detector/IProcessorInvoker, Xamarin.GooglePlayServices.Vision.Common")]
@@ -625,14 +624,14 @@ namespace Android.Gms.Vision {
 			/// Looks up the method ID on the first call, then invokes receiveDetections on the
 			/// wrapped object; null detections are sent as a zero handle.
 			/// </summary>
-			public unsafe void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections? p0)
+			public unsafe void ReceiveDetections (global::Android.Gms.Vision.Detector.Detections? detections)
 			{
 				// The ID is resolved against the object's own class held in class_ref, which stays
 				// valid because that reference is global.
 				if (id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ == IntPtr.Zero)
 					id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_ = JNIEnv.GetMethodID (class_ref, "receiveDetections", "(Lcom/google/android/gms/vision/Detector$Detections;)V");
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
+				__args [0] = new JValue ((detections == null) ? IntPtr.Zero : detections.Handle);
 				JNIEnv.CallVoidMethod (Handle, id_receiveDetections_Lcom_google_android_gms_vision_Detector_Detections_, __args);
 			}
 

@@ -32,19 +32,19 @@ namespace Android.Gms.Vision {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.google.android.gms.vision']/class[@name='Detector']/method[@name='detect' and count(parameter)=1 and parameter[1][@type='com.google.android.gms.vision.Frame']]"
 		[Register ("detect", "(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;", "GetDetect_Lcom_google_android_gms_vision_Frame_Handler")]
-		public unsafe override global::Android.Util.SparseArray? Detect (global::Android.Gms.Vision.Frame? p0)
+		public unsafe override global::Android.Util.SparseArray? Detect (global::Android.Gms.Vision.Frame? frame)
 		{
 			const string __id = "detect.(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((frame == null) ? IntPtr.Zero : ((global::Java.Lang.Object) frame).Handle);
 				// Abstract-method invocation dispatches to the Java object's own detect; the
 				// returned local reference is then owned by the SparseArray wrapper, and a zero
 				// handle gives null.
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Android.Util.SparseArray> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (frame);
 			}
 		}
 

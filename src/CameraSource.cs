@@ -344,8 +344,8 @@ namespace Android.Gms.Vision {
 			static IntPtr n_SetFocusMode_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_mode)
 			{
 				global::Android.Gms.Vision.CameraSource.Builder __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.CameraSource.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				string p0 = JNIEnv.GetString (native_mode, JniHandleOwnership.DoNotTransfer);
-				return JNIEnv.ToLocalJniHandle (__this.SetFocusMode (p0));
+				string mode = JNIEnv.GetString (native_mode, JniHandleOwnership.DoNotTransfer);
+				return JNIEnv.ToLocalJniHandle (__this.SetFocusMode (mode));
 			}
 #pragma warning restore 0169
 
