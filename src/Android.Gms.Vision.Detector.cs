@@ -236,7 +236,7 @@ namespace Android.Gms.Vision {
 				// One stack-allocated argument slot, valid only for the duration of this call.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null frame is sent as a zero handle, which Java sees as null.
-				__args [0] = new JniArgumentValue ((frame == null) ? IntPtr.Zero : ((global::Java.Lang.Object) frame).Handle);
+				__args [0] = new JniArgumentValue ((frame == null) ? IntPtr.Zero : frame.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps the frame wrapper reachable until the call returns, so its Java reference
@@ -397,7 +397,7 @@ namespace Android.Gms.Vision {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 					// Null items or metadata are passed as zero handles, so Java receives null for
 					// them.
-					__args [0] = new JniArgumentValue ((detectedItems == null) ? IntPtr.Zero : ((global::Java.Lang.Object) detectedItems).Handle);
+					__args [0] = new JniArgumentValue ((detectedItems == null) ? IntPtr.Zero : detectedItems.Handle);
 					__args [1] = new JniArgumentValue ((frameMetadata == null) ? IntPtr.Zero : frameMetadata.Handle);
 					__args [2] = new JniArgumentValue (detectorIsOperational);
 					// The same signature string is given to StartCreateInstance and

@@ -37,7 +37,7 @@ namespace Android.Gms.Vision {
 			const string __id = "detect.(Lcom/google/android/gms/vision/Frame;)Landroid/util/SparseArray;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((frame == null) ? IntPtr.Zero : ((global::Java.Lang.Object) frame).Handle);
+				__args [0] = new JniArgumentValue ((frame == null) ? IntPtr.Zero : frame.Handle);
 				// Abstract-method invocation dispatches to the Java object's own detect; the
 				// returned local reference is then owned by the SparseArray wrapper, and a zero
 				// handle gives null.

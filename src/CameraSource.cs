@@ -233,13 +233,13 @@ namespace Android.Gms.Vision {
 			[Android.Runtime.Register (".ctor", "(Landroid/content/Context;Lcom/google/android/gms/vision/Detector;)V", "")]
 			public unsafe Builder (global::Android.Content.Context context, global::Android.Gms.Vision.Detector detector) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				try {
 					var __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-					__args [1] = new JniArgumentValue ((detector == null) ? IntPtr.Zero : ((global::Java.Lang.Object) detector).Handle);
+					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
+					__args [1] = new JniArgumentValue ((detector == null) ? IntPtr.Zero : detector.Handle);
 					var __r = JniPeerMembers.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/google/android/gms/vision/Detector;)V", GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					JniPeerMembers.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/google/android/gms/vision/Detector;)V", this, __args);
@@ -451,7 +451,7 @@ namespace Android.Gms.Vision {
 
 			public IPictureCallbackInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -483,7 +483,7 @@ namespace Android.Gms.Vision {
 				IntPtr native_data = JNIEnv.NewArray (data);
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_data);
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPictureTaken_arrayB, __args);
+				JNIEnv.CallVoidMethod (Handle, id_onPictureTaken_arrayB, __args);
 				if (data != null) {
 					JNIEnv.CopyArray (native_data, data);
 					JNIEnv.DeleteLocalRef (native_data);
@@ -545,7 +545,7 @@ namespace Android.Gms.Vision {
 
 			public IShutterCallbackInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -571,7 +571,7 @@ namespace Android.Gms.Vision {
 			{
 				if (id_onShutter == IntPtr.Zero)
 					id_onShutter = JNIEnv.GetMethodID (class_ref, "onShutter", "()V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onShutter);
+				JNIEnv.CallVoidMethod (Handle, id_onShutter);
 			}
 
 		}
