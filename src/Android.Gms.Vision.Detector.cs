@@ -215,8 +215,7 @@ namespace Android.Gms.Vision {
 			try {
 				// Virtual dispatch so a Java subclass's override of isOperational is the one that
 				// runs.
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			} finally {
 			}
 		}
@@ -268,8 +267,7 @@ namespace Android.Gms.Vision {
 				// needed.
 				__args [0] = new JniArgumentValue (p0);
 				// Returns whatever boolean the Java setFocus produced.
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 			} finally {
 			}
 		}
@@ -451,8 +449,7 @@ namespace Android.Gms.Vision {
 				const string __id = "detectorIsOperational.()Z";
 			try {
 				// Virtual call returning the Java boolean unchanged.
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, null);
 			} finally {
 			}
 		}

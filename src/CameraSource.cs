@@ -313,8 +313,7 @@ namespace Android.Gms.Vision {
 			static IntPtr n_SetFacing_I (IntPtr jnienv, IntPtr native__this, int facing)
 			{
 				global::Android.Gms.Vision.CameraSource.Builder __this = global::Java.Lang.Object.GetObject<global::Android.Gms.Vision.CameraSource.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Android.Gms.Vision.CameraFacing p0 = (global::Android.Gms.Vision.CameraFacing) facing;
-				return JNIEnv.ToLocalJniHandle (__this.SetFacing (p0));
+				return JNIEnv.ToLocalJniHandle (__this.SetFacing ((global::Android.Gms.Vision.CameraFacing) facing));
 			}
 #pragma warning restore 0169
 
